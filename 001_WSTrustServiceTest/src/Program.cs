@@ -12,7 +12,7 @@ namespace WSTrustServiceTest
         {
             string userName = "Jean-Luc";
             string userNameFull = "Jean-Luc Picard";
-            string userPassword = "<password>";
+            string userPassword = "<PASSWORD_PLACEHOLDER>";
 
             Console.ForegroundColor = ConsoleColor.Yellow;
             Console.WriteLine("Valid user login test".ToUpper());
