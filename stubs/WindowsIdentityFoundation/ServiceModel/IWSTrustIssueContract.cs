@@ -14,8 +14,8 @@ namespace System.ServiceModel.Security
         /// <summary>
         /// Authenticates the user and issues a token.
         /// </summary>
-        /// <returns>The issued token's XML.</returns>
+        /// <returns>The issued token, or the fault that refused it.</returns>
         [OperationContract]
-        string Issue(string userName, string password, string requestType, string appliesTo, string replyTo);
+        WSTrustIssueResponse Issue(string userName, string password, string requestType, string appliesTo, string replyTo);
     }
 }

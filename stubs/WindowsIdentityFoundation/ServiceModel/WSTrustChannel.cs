@@ -44,11 +44,15 @@ namespace System.ServiceModel.Security
             try
             {
                 IWSTrustIssueContract sts = this.factory.CreateChannel();
-                string tokenXml = sts.Issue(this.userName, this.password, rst.RequestType, rst.AppliesTo.Uri.OriginalString, rst.ReplyTo);
+                WSTrustIssueResponse response = sts.Issue(this.userName, this.password, rst.RequestType, rst.AppliesTo.Uri.OriginalString, rst.ReplyTo);
                 ((ICommunicationObject)sts).Close();
+                if (response.TokenXml == null)
+                {
+                    throw new FaultException(new FaultReason(response.FaultReason), new FaultCode(response.FaultCode));
+                }
 
                 var document = new XmlDocument();
-                document.LoadXml(tokenXml);
+                document.LoadXml(response.TokenXml);
                 rstr = new RequestSecurityTokenResponse(document.DocumentElement);
                 return new GenericXmlSecurityToken(document.DocumentElement);
             }

@@ -24,19 +24,28 @@ namespace System.ServiceModel.Security
         /// <summary>
         /// Validates the user through the configuration's user name handler, then has a new
         /// instance of the configuration's STS issue the token. A FaultException from the handler
-        /// goes back to the caller as a fault.
+        /// goes back to the caller with its reason and code name.
         /// </summary>
-        public string Issue(string userName, string password, string requestType, string appliesTo, string replyTo)
+        public WSTrustIssueResponse Issue(string userName, string password, string requestType, string appliesTo, string replyTo)
         {
             SecurityTokenHandler handler = this.configuration.SecurityTokenHandlers.FindValidator(typeof(UserNameSecurityToken));
-            var principal = new ClaimsPrincipal(handler.ValidateToken(new UserNameSecurityToken(userName, password)));
+            ClaimsPrincipal principal;
+            try
+            {
+                principal = new ClaimsPrincipal(handler.ValidateToken(new UserNameSecurityToken(userName, password)));
+            }
+            catch (FaultException fault)
+            {
+                return new WSTrustIssueResponse { FaultReason = fault.Reason.ToString(), FaultCode = fault.Code.Name };
+            }
+
             var service = (SecurityTokenService)Activator.CreateInstance(this.configuration.SecurityTokenService, this.configuration);
             var request = new RequestSecurityToken(requestType)
             {
                 AppliesTo = new EndpointReference(appliesTo),
                 ReplyTo = replyTo,
             };
-            return service.Issue(principal, request).TokenXml.OuterXml;
+            return new WSTrustIssueResponse { TokenXml = service.Issue(principal, request).TokenXml.OuterXml };
         }
     }
 }
