@@ -59,7 +59,7 @@ namespace Evderio.Proxies.SecurityTokenService
                 ClaimsPrincipal claimsPrincipal = ParseToken(xmlToken);
                 sessionToken = new SessionSecurityToken(claimsPrincipal, new TimeSpan(tokenLifetime, 0, 0));
                 Thread.CurrentPrincipal = claimsPrincipal;
-                return AuthenticationStatus.Success;
+                return AuthenticationStatus.LoginSuccessfull;
             }
             catch(MessageSecurityException mse)
             {
