@@ -12,7 +12,6 @@ namespace System.IdentityModel.Tokens
         internal SecurityTokenHandlerConfiguration()
         {
             this.AudienceRestriction = new AudienceRestriction();
-            this.CertificateValidator = X509CertificateValidator.PeerOrChainTrust;
         }
 
         /// <summary>
