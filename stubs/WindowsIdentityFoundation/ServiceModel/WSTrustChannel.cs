@@ -53,7 +53,7 @@ namespace System.ServiceModel.Security
 
                 var document = new XmlDocument();
                 document.LoadXml(response.TokenXml);
-                rstr = new RequestSecurityTokenResponse(document.DocumentElement);
+                rstr = new RequestSecurityTokenResponse(response.TokenXml);
                 return new GenericXmlSecurityToken(document.DocumentElement);
             }
             catch (FaultException fault)

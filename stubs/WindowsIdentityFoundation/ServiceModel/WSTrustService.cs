@@ -45,7 +45,7 @@ namespace System.ServiceModel.Security
                 AppliesTo = new EndpointReference(appliesTo),
                 ReplyTo = replyTo,
             };
-            return new WSTrustIssueResponse { TokenXml = service.Issue(principal, request).TokenXml.OuterXml };
+            return new WSTrustIssueResponse { TokenXml = service.Issue(principal, request).TokenXml };
         }
     }
 }

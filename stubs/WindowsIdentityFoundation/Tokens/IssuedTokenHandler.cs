@@ -28,7 +28,7 @@ namespace System.IdentityModel.Tokens
             get { return true; }
         }
 
-        public static XmlElement WriteToken(IssuedToken token)
+        public static string WriteToken(IssuedToken token)
         {
             var element = new XElement(
                 TokenName,
@@ -40,9 +40,7 @@ namespace System.IdentityModel.Tokens
                 token.Recipient == null ? null : new XAttribute("Recipient", token.Recipient),
                 new XAttribute("AuthenticationType", token.AuthenticationType),
                 token.Claims.Select(claim => new XElement(ClaimName, new XAttribute("Type", claim.Type), new XAttribute("Value", claim.Value))));
-            var document = new XmlDocument();
-            document.LoadXml(element.ToString());
-            return document.DocumentElement;
+            return element.ToString(SaveOptions.DisableFormatting);
         }
 
         internal override bool CanReadToken(XmlReader reader)

@@ -2,21 +2,19 @@
 // It holds only the members that this system calls.
 namespace System.IdentityModel.Protocols.WSTrust
 {
-    using System.Xml;
-
     /// <summary>
     /// The answer to a request for a token.
     /// </summary>
     public class RequestSecurityTokenResponse
     {
-        internal RequestSecurityTokenResponse(XmlElement tokenXml)
+        internal RequestSecurityTokenResponse(string tokenXml)
         {
             this.TokenXml = tokenXml;
         }
 
         /// <summary>
-        /// Gets the issued token.
+        /// Gets the issued token's XML.
         /// </summary>
-        internal XmlElement TokenXml { get; private set; }
+        internal string TokenXml { get; private set; }
     }
 }
