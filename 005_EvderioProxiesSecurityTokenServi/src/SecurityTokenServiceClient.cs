@@ -264,7 +264,7 @@ namespace Evderio.Proxies.SecurityTokenService
 
                     if (string.IsNullOrEmpty(ConfigurationManager.AppSettings["EncryptionCertificate"]))
                     {
-                        tokenHandlerConfiguration.CertificateValidator = X509CertificateValidator.None;
+                        tokenHandlerConfiguration.CertificateValidator = X509CertificateValidator.PeerOrChainTrust;
                     }
                     else
                     {

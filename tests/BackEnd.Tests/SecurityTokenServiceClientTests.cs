@@ -3,6 +3,7 @@ using System.Configuration;
 using System.IdentityModel.Configuration;
 using System.IdentityModel.Tokens;
 using System.Security.Claims;
+using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
 using System.ServiceModel.Security;
 using System.Threading;
@@ -63,6 +64,29 @@ namespace BackEnd.Tests
                 SessionSecurityToken token;
                 var exception = Assert.Throws<MessageSecurityException>(() => SecurityTokenServiceClient.SignIn(StsHost.ShortName, StsHost.Password, out token));
                 Assert.Equal("Unable to Authenticate user.", ((FaultException)exception.InnerException).Reason.ToString());
+            }
+        }
+
+        [Fact]
+        public void AnIssuerCertificateThatIsNotTrustedIsRefused()
+        {
+            // With EncryptionCertificate empty, the STS's certificate is trusted as a peer's or through its chain; here it is neither.
+            X509Certificate2 certificate = TokenService.GetCertificate(ConfigurationManager.AppSettings["SigningCertificateName"]);
+            var trusted = new X509Store(StoreName.Root, StoreLocation.LocalMachine);
+            trusted.Open(OpenFlags.ReadWrite);
+            trusted.Remove(certificate);
+            try
+            {
+                using (StsHost.Open())
+                {
+                    SessionSecurityToken token;
+                    Assert.Throws<SecurityTokenException>(() => SecurityTokenServiceClient.SignIn(StsHost.KnownUser, StsHost.Password, out token));
+                }
+            }
+            finally
+            {
+                trusted.Add(certificate);
+                trusted.Close();
             }
         }
 
