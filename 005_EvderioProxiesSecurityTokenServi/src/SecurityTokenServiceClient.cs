@@ -22,12 +22,10 @@ namespace Evderio.Proxies.SecurityTokenService
     {
         public override string GetIssuerName(SecurityToken securityToken)
         {
-            using (X509SecurityToken t = (X509SecurityToken)securityToken)
-            {
-                string subjectName = t.Certificate.SubjectName.Name;
-                string certificateName = ConfigurationManager.AppSettings["SigningCertificateName"];
-                return subjectName.Equals(certificateName) ? subjectName : String.Empty;
-            }
+            X509SecurityToken t = (X509SecurityToken)securityToken;
+            string subjectName = t.Certificate.SubjectName.Name;
+            string certificateName = ConfigurationManager.AppSettings["SigningCertificateName"];
+            return subjectName.Equals(certificateName) ? subjectName : String.Empty;
         }
     }
 
@@ -194,6 +192,11 @@ namespace Evderio.Proxies.SecurityTokenService
             }
             catch
             {
+                if (channel != null && channel.State == CommunicationState.Faulted)
+                {
+                    channel.Abort();
+                }
+
                 throw;
             }
             finally
