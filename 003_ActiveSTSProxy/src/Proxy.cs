@@ -79,8 +79,8 @@ namespace ActiveSTSProxy
                 throw new ArgumentNullException("sessionToken");
             }
 
-            // Only an authenticated identity is emptied and nulled; an unauthenticated token is
-            // left as passed in, and nothing clears Thread.CurrentPrincipal here.
+            // Only an authenticated identity is emptied and nulled, and Thread.CurrentPrincipal then
+            // reset to an unauthenticated principal; an unauthenticated token is left as passed in.
             if (sessionToken.ClaimsPrincipal == null)
             {
                 throw new ArgumentException("sessionToken.ClaimsPrincipal");
@@ -107,6 +107,7 @@ namespace ActiveSTSProxy
                 }
 
                 sessionToken = null;
+                Thread.CurrentPrincipal = new ClaimsPrincipal(new ClaimsIdentity());
             }
         }
 

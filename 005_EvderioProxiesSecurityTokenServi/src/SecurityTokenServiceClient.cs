@@ -100,6 +100,7 @@ namespace Evderio.Proxies.SecurityTokenService
                 }
 
                 sessionToken = null;
+                Thread.CurrentPrincipal = new ClaimsPrincipal(new ClaimsIdentity());
             }
         }
         #endregion Public methods

@@ -40,6 +40,7 @@ namespace BackEnd.Tests
                 Proxy.SignOut(ref token);
                 Assert.Null(token);
                 Assert.Empty(identity.Claims);
+                Assert.False(Thread.CurrentPrincipal.Identity.IsAuthenticated);
             }
         }
 

@@ -34,6 +34,7 @@ namespace BackEnd.Tests
                 SecurityTokenServiceClient.SignOut(ref token);
                 Assert.Null(token);
                 Assert.Empty(((ClaimsIdentity)Thread.CurrentPrincipal.Identity).Claims);
+                Assert.False(Thread.CurrentPrincipal.Identity.IsAuthenticated);
             }
         }
 
