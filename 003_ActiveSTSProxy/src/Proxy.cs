@@ -298,19 +298,17 @@ namespace ActiveSTSProxy
     {
         public override string GetIssuerName(SecurityToken securityToken)
         {
-            // Disposing the token at the end of this block may release the certificate the handler
-            // is still using; a token that is not an X509SecurityToken throws InvalidCastException
+            // The token belongs to the handler, which may still use its certificate, so it is not
+            // disposed here; a token that is not an X509SecurityToken throws InvalidCastException
             // here.
-            using (var x509SecurityToken = (X509SecurityToken)securityToken)
-            {
-                string subjectName = x509SecurityToken.Certificate.SubjectName.Name;
-                string configSubject = ConfigurationManager.AppSettings["CertificateSubject"];
+            var x509SecurityToken = (X509SecurityToken)securityToken;
+            string subjectName = x509SecurityToken.Certificate.SubjectName.Name;
+            string configSubject = ConfigurationManager.AppSettings["CertificateSubject"];
 
-                // Here the comparison is ordinal and case-sensitive, while GetCertificate ignores
-                // case, so a subject that differs only in case is found but gets an empty issuer
-                // name.
-                return subjectName.Equals(configSubject) ? subjectName : string.Empty;
-            }
+            // Here the comparison is ordinal and case-sensitive, while GetCertificate ignores
+            // case, so a subject that differs only in case is found but gets an empty issuer
+            // name.
+            return subjectName.Equals(configSubject) ? subjectName : string.Empty;
         }
     }
 }
