@@ -5,6 +5,8 @@ using System.Xml.Linq;
 using Evderio.Contracts.DataContracts;
 using Evderio.Contracts.DataContracts.Accounts;
 using Evderio.Contracts.DataContracts.Categories;
+using Evderio.Contracts.DataContracts.Content.Criteria;
+using Evderio.Contracts.DataContracts.Errors;
 using Evderio.Contracts.DataContracts.Search;
 using Evderio.Contracts.DataContracts.Settings;
 using Microsoft.Practices.EnterpriseLibrary.Validation;
@@ -37,6 +39,24 @@ namespace BackEnd.Tests
 
             Assert.Equal("Picard", user.Surname);
             Assert.Equal("Captain", (string)resent.Root.Element(XName.Get("Rank", Namespaces.Services)));
+
+            var criteriaSerializer = new DataContractSerializer(typeof(RuleCriteria));
+            var criteria = new XDocument();
+            using (var writer = criteria.CreateWriter())
+            {
+                criteriaSerializer.WriteObject(writer, new UserLocationRuleCriteria { LocationId = 7 });
+            }
+
+            Assert.Equal(7, ((UserLocationRuleCriteria)criteriaSerializer.ReadObject(criteria.CreateReader())).LocationId);
+        }
+
+        [Fact]
+        public void EveryErrorHasACodeOfItsOwn()
+        {
+            foreach (Type errors in typeof(NotificationsErrors).Assembly.GetTypes().Where(type => type.IsEnum && type.Namespace == typeof(NotificationsErrors).Namespace))
+            {
+                Assert.Equal(Enum.GetNames(errors).Length, Enum.GetValues(errors).Cast<int>().Distinct().Count());
+            }
         }
 
         [Fact]

@@ -8,6 +8,6 @@ namespace Evderio.Contracts.DataContracts.Errors
         InvalidUrl = 1101,
         InvalidRecipient = 1102,
         NoLocalizationsForTemplate = 1103,
-        TemplateDoesNotExist = 1103
+        TemplateDoesNotExist = 1104
     }
 }

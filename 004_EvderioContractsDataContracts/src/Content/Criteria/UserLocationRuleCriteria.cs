@@ -12,6 +12,7 @@ namespace Evderio.Contracts.DataContracts.Content.Criteria
         /// Both bounds are inclusive: 0 through int.MaxValue are accepted, so only negative ids
         /// fail.
         /// </summary>
+        [DataMember]
         [RangeValidator(0, RangeBoundaryType.Inclusive, int.MaxValue, RangeBoundaryType.Inclusive, MessageTemplate = "'locationId' is not in a valid range.")]
         public int LocationId { get; set; }
     }
