@@ -101,11 +101,11 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void RegexMatchesAnywhereAndDomainTakesOnlyItsValues()
+        public void NameTakesOnlyLettersDigitsAndSpacesAndDomainTakesOnlyItsValues()
         {
-            var account = new Account { Name = "--x--" };
+            var account = new Account { Name = "Jean Luc 2" };
             Assert.True(Validation.Validate(account).IsValid);
-            account.Name = "---";
+            account.Name = "--x--";
             Assert.Equal(new[] { "'Name' must be between 1 to 128 characters long and may only contain letters and spaces." }, Messages(Validation.Validate(account)));
 
             var filter = new SearchFilter("Surname", new[] { "Picard" }, OperatorType.None);

@@ -47,7 +47,7 @@ namespace Evderio.Contracts.DataContracts.Accounts
         [DataMember]
         [NotNullValidator(MessageTemplate = @"'Name' may not be null.")]
         [StringLengthValidator(0, RangeBoundaryType.Exclusive, 128, RangeBoundaryType.Inclusive, MessageTemplate = @"'Name' must be between 1 and 128 characters long.")]
-        [RegexValidator(@"([a-zA-Z0-9 ]+){1,128}", MessageTemplate = @"'Name' must be between 1 to 128 characters long and may only contain letters and spaces.")]
+        [RegexValidator(@"^[a-zA-Z0-9 ]+$", MessageTemplate = @"'Name' must be between 1 to 128 characters long and may only contain letters and spaces.")]
         public virtual string Name { get; set; }
     }
 }

@@ -7,10 +7,11 @@ namespace Evderio.Contracts.DataContracts.Accounts
     /// Contains results about the attempt to authenticate and associate a session with a specific user.
     /// </summary>
     [DataContract(Namespace = "http://contracts.example/services/2014/08")]
-    public class AuthenticationResult
+    public class AuthenticationResult : IExtensibleDataObject
     {
         /// <summary>
-        /// Not marked as a data member, so the serializer neither writes nor reads this property.
+        /// Holds members sent by a newer contract version that this class does not declare, so they
+        /// survive a read-then-write round trip.
         /// </summary>
         public ExtensionDataObject ExtensionData { get; set; }
 

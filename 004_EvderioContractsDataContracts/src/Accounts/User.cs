@@ -43,13 +43,13 @@ namespace Evderio.Contracts.DataContracts.Accounts
             RangeBoundaryType.Inclusive,
             MessageTemplate = "'Surname' must be between 1 and 64 characters long.")]
         [RegexValidator(
-            "([a-zA-Z0-9 ]+){1,64}",
+            "^[a-zA-Z0-9 ]+$",
             MessageTemplate = "'Surname' must be between 1 to 64 characters long and may only contain letters and spaces.")]
         public string Surname
         {
-            // The pattern has no anchors, so one letter, digit or space anywhere passes; other
-            // characters such as hyphens are not rejected by it. The length rule makes 1 to 64 the
-            // real limit: 0 is excluded and 64 allowed.
+            // The pattern takes letters, digits and spaces alone, so characters such as hyphens
+            // are rejected. The length rule makes 1 to 64 the real limit: 0 is excluded and 64
+            // allowed.
             get { return this.surname; }
             set { this.surname = value; }
         }

@@ -151,10 +151,10 @@ namespace Evderio.Contracts.DataContracts.Settings
         /// Gets or sets the value of the attribute and the value it is mapped to.
         /// </summary>
         [DataMember]
+        [ObjectCollectionValidator(typeof(MappedValue))]
         public IEnumerable<MappedValue> Values
         {
-            // No collection validator applies, so the MappedValue rules are not run on these
-            // elements. Null is also accepted.
+            // Each element is checked against the MappedValue rules. Null is accepted.
             get { return this.values; }
             set { this.values = value; }
         }
