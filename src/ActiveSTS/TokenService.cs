@@ -29,8 +29,7 @@ namespace ActiveSTS
             try
             {
                 certificateCollection = store.Certificates;
-                var certificateEnumerable = certificateCollection.OfType<X509Certificate2>();
-                var certificates = certificateEnumerable.Where(x => x.SubjectName.Name.Equals(subjectName, StringComparison.OrdinalIgnoreCase)).ToList();
+                var certificates = certificateCollection.OfType<X509Certificate2>().Where(x => x.SubjectName.Name.Equals(subjectName, StringComparison.OrdinalIgnoreCase)).ToList();
                 if (certificates.Count == 0)
                     throw new SecurityException(string.Format("No certificate for subject {0}", subjectName));
                 if (certificates.Count > 1)
@@ -46,7 +45,7 @@ namespace ActiveSTS
             }
         }
 
-        protected override System.Security.Claims.ClaimsIdentity GetOutputClaimsIdentity(ClaimsPrincipal principal, RequestSecurityToken request, Scope scope)
+        protected override ClaimsIdentity GetOutputClaimsIdentity(ClaimsPrincipal principal, RequestSecurityToken request, Scope scope)
         {
             if (principal == null)
             {
@@ -91,7 +90,7 @@ namespace ActiveSTS
                 SecurityTokenServiceConfiguration.SigningCredentials);
 
             // load the SSL certificate that is used as the encryption credentials.
-            string relyingPartEncryptingCertificateName = System.Configuration.ConfigurationManager.AppSettings["CertificateSubject"];
+            string relyingPartEncryptingCertificateName = ConfigurationManager.AppSettings["CertificateSubject"];
             X509Certificate2 certificate = TokenService.GetCertificate(relyingPartEncryptingCertificateName);
             var encryptingCredentials = new X509EncryptingCredentials(certificate);
 

@@ -17,12 +17,12 @@ namespace ActiveSTS
         private SecurityTokenServiceConfiguration GetActiveSTSConfiguration()
         {
             // Define STS signing certificate
-            var cert = TokenService.GetCertificate(System.Configuration.ConfigurationManager.AppSettings["CertificateSubject"]);
+            var cert = TokenService.GetCertificate(ConfigurationManager.AppSettings["CertificateSubject"]);
             var signingCredentials = new X509SigningCredentials(cert);
 
             // Create a new instance of SecurityTokenServiceConfiguration
             var securityTokenServiceConfiguration = new SecurityTokenServiceConfiguration(
-                System.Configuration.ConfigurationManager.AppSettings["CertificateIssuer"],
+                ConfigurationManager.AppSettings["CertificateIssuer"],
                 signingCredentials);
 
             securityTokenServiceConfiguration.SecurityTokenHandlers.AddOrReplace(new CustomAuthenticationHandler());
@@ -47,9 +47,7 @@ namespace ActiveSTS
             SecurityTokenServiceConfiguration securityTokenServiceConfiguration = this.GetActiveSTSConfiguration();
 
             // Create the service host with the given base addresses.
-            var serviceHost = new WSTrustServiceHost(securityTokenServiceConfiguration, baseAddresses);
-
-            return serviceHost;
+            return new WSTrustServiceHost(securityTokenServiceConfiguration, baseAddresses);
         }
     }
 }

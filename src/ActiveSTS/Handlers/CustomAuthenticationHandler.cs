@@ -17,7 +17,7 @@ namespace ActiveSTS.Handlers
             }
         }
 
-        public override ReadOnlyCollection<System.Security.Claims.ClaimsIdentity> ValidateToken(SecurityToken token)
+        public override ReadOnlyCollection<ClaimsIdentity> ValidateToken(SecurityToken token)
         { // UserNameSecurityToken
             var userNameToken = token as UserNameSecurityToken;
             if (token == null)
@@ -32,7 +32,7 @@ namespace ActiveSTS.Handlers
             return new ReadOnlyCollection<ClaimsIdentity>(new ClaimsIdentity[] { this.AuthenticateUser(userNameToken.UserName, userNameToken.Password) });
         }
 
-        protected virtual System.Security.Claims.ClaimsIdentity AuthenticateUser(string username, string password)
+        protected virtual ClaimsIdentity AuthenticateUser(string username, string password)
         {
             Console.ForegroundColor = ConsoleColor.White;
             Console.WriteLine("---------------------------------------------------------------------");
@@ -42,7 +42,7 @@ namespace ActiveSTS.Handlers
             if (username == "Jean-Luc Picard" && password == "<PASSWORD_PLACEHOLDER>")
             {
                 Console.ForegroundColor = ConsoleColor.Green;
-                Console.WriteLine(string.Format("Login Successfull."));
+                Console.WriteLine("Login Successfull.");
 
                 var claims = new List<Claim>();
                 claims.Add(new Claim(ClaimTypes.SerialNumber, "SP-937-215"));
@@ -57,7 +57,7 @@ namespace ActiveSTS.Handlers
             }
 
             Console.ForegroundColor = ConsoleColor.Red;
-            Console.WriteLine(string.Format("Login Failed"));
+            Console.WriteLine("Login Failed");
             throw new FaultException("Unable to Authenticate user.");
         }
     }
