@@ -97,7 +97,7 @@ namespace ActiveSTSProxy
 
                 // The count is re-read on every pass because RemoveClaim changes the collection,
                 // so enumerating it with foreach while removing would throw.
-                while ((sessionToken.ClaimsPrincipal.Identity as ClaimsIdentity).Claims.Count() > 0)
+                while (identity.Claims.Count() > 0)
                 {
                     // Claims are read through the principal but removed through the cast identity,
                     // so with a principal of several identities this takes claims from every
@@ -255,7 +255,7 @@ namespace ActiveSTSProxy
             finally
             {
                 // Every certificate enumerated from the store is reset, including the match, which
-                // is why line 228 returns a new copy instead of the store instance.
+                // is why a new copy is returned instead of the store instance.
                 if (certificates != null)
                 {
                     for (int i = 0; i < certificates.Count; i++)
@@ -277,8 +277,8 @@ namespace ActiveSTSProxy
                 // Decryption keys resolve only from the configured signing certificate; the false
                 // argument stops the resolver from matching its certificates by thumbprint, name
                 // or other token clause types.
-                var trustedTokenResolver = new List<SecurityToken> { new X509SecurityToken(GetCertificate(signingCertificateName)) };
-                configuration.ServiceTokenResolver = SecurityTokenResolver.CreateDefaultSecurityTokenResolver(trustedTokenResolver.AsReadOnly(), false);
+                var serviceTokens = new List<SecurityToken> { new X509SecurityToken(GetCertificate(signingCertificateName)) };
+                configuration.ServiceTokenResolver = SecurityTokenResolver.CreateDefaultSecurityTokenResolver(serviceTokens.AsReadOnly(), false);
                 configuration.CertificateValidator = X509CertificateValidator.PeerOrChainTrust;
                 configuration.IssuerTokenResolver = new X509CertificateStoreTokenResolver(StoreName.My, StoreLocation.LocalMachine);
                 configuration.IssuerNameRegistry = new TrustedIssuerNameRegistry();

@@ -47,7 +47,7 @@ namespace Evderio.Proxies.SecurityTokenService
         /// <param name="userName">the username of the user</param>
         /// <param name="password">the password of the user</param>
         /// <returns>The authentication status</returns>
-        public static Evderio.Contracts.DataContracts.AuthenticationStatus SignIn(string userName, string password, out SessionSecurityToken sessionToken)
+        public static AuthenticationStatus SignIn(string userName, string password, out SessionSecurityToken sessionToken)
         {
             sessionToken = null;
             try
@@ -67,12 +67,11 @@ namespace Evderio.Proxies.SecurityTokenService
                     {
                         FaultException fe = mse.InnerException as FaultException;
                         int statusCode;
-                        bool res = Int32.TryParse(fe.Code.Name, out statusCode);
-                        if (res)
+                        if (Int32.TryParse(fe.Code.Name, out statusCode))
                         {
-                            if (Enum.IsDefined(typeof(Evderio.Contracts.DataContracts.AuthenticationStatus), statusCode))
+                            if (Enum.IsDefined(typeof(AuthenticationStatus), statusCode))
                             {
-                                return (Evderio.Contracts.DataContracts.AuthenticationStatus)statusCode;
+                                return (AuthenticationStatus)statusCode;
                             }
                         }
                     }
@@ -93,7 +92,7 @@ namespace Evderio.Proxies.SecurityTokenService
             {
                 // Remove each claim.
                 ClaimsIdentity claimsIdentity = sessionToken.ClaimsPrincipal.Identity as ClaimsIdentity;
-                while ((sessionToken.ClaimsPrincipal.Identity as ClaimsIdentity).Claims.Count() > 0)
+                while (claimsIdentity.Claims.Count() > 0)
                 {
                     Claim claimToRemove = sessionToken.ClaimsPrincipal.Claims.First<Claim>();
                     claimsIdentity.RemoveClaim(claimToRemove);
@@ -182,7 +181,7 @@ namespace Evderio.Proxies.SecurityTokenService
             {
                 channel = CreateWSTrustChannel(userName, password);
 
-                RequestSecurityToken rst = new RequestSecurityToken("http://schemas.microsoft.com/idfx/requesttype/issue");
+                RequestSecurityToken rst = new RequestSecurityToken(RequestTypes.Issue);
 
                 rst.AppliesTo = new EndpointReference(appliesToUrl);
                 RequestSecurityTokenResponse rstr = null;
