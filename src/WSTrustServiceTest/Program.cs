@@ -22,8 +22,8 @@ namespace WSTrustServiceTest
          
             SessionSecurityToken token = LogUserIn(userNameFull, userPassword);
 
-            // Logout runs only when LogUserIn returned a token, which means no exception was
-            // thrown during the valid test.
+            // Logout runs only when LogUserIn returned a token, which means the valid login
+            // succeeded.
             if(token != null)
             {
                 LogUserOut(ref token);
@@ -43,7 +43,8 @@ namespace WSTrustServiceTest
             Console.WriteLine("");
 
             // The short name is used on purpose to make the invalid-user test fail, and the
-            // password is the same as in the valid test. The returned token is never logged out.
+            // password is the same as in the valid test. The returned token is null and is never
+            // logged out.
             token = LogUserIn(userName, userPassword);
 
             // awaiting keypress
@@ -117,8 +118,8 @@ namespace WSTrustServiceTest
                 Console.WriteLine("---------------------------------------------------------------------");
                 Console.WriteLine("");
 
-                // A token is returned after a failed login too, so callers cannot treat non-null
-                // as proof of success.
+                // Proxy.SignIn leaves the token null when the login fails, so only a successful
+                // login returns a token.
                 return token;
             }
             catch (Exception e)
@@ -128,7 +129,7 @@ namespace WSTrustServiceTest
                 Console.ForegroundColor = ConsoleColor.White;
             }
 
-            // Null is returned only when an exception was caught; Main then skips the logout step.
+            // Null is returned here when an exception was caught; Main then skips the logout step.
             return null;
         }
 
